@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using TicketShop.SellerPoint;
+
+namespace TicketShop.Stats
+{
+    public class StatsProcessor
+    {
+        public static XDocument GetStats(
+            string[] sellers,
+            string[] sectors,
+            int numDays,
+            int numInstances,
+            int maxValue)
+        {
+            List<SingleDaySales> stats = new StatsFactory(sellers, sectors).GenerateList(numDays, numInstances, maxValue);
+
+            XDocument doc = new XDocument(new XElement("stats"));
+
+            // Groups on the full StatDate value, so entries on the same calendar day but with
+            // different times form separate "day" nodes that share one date attribute. Groups are
+            // ordered ascending by that value.
+            var dateGroups = stats.GroupBy(singleStat => singleStat.StatDate)
+                .OrderBy(dateGroup => dateGroup.Key);
+
+            foreach (var dateGroup in dateGroups)
+            {
+                XElement node = new XElement("day");
+
+                node.SetAttributeValue("date", dateGroup.Key.Date.ToShortDateString());
+
+                // Sectors and sellers keep first-appearance order within the day. Each sum is an
+                // int, so a very large total overflows silently.
+                var sectorCodes = dateGroup.GroupBy(item => item.Sector)
+                    .Select(sectorGrp =>
+                        new XElement("sector",
+                            new XAttribute("code", sectorGrp.Key),
+                            new XElement("sold", sectorGrp.Sum(x => x.TicketsSold))));
+
+                var sellerCodes = dateGroup.GroupBy(item => item.Seller)
+                    .Select(sellerGrp =>
+                        new XElement("seller",
+                            new XAttribute("name", sellerGrp.Key),
+                            new XElement("sold", sellerGrp.Sum(x => x.TicketsSold))));
+
+
+                // All sector nodes come before all seller nodes in each day.
+                sectorCodes.ToList().ForEach(subNode => node.Add(subNode));
+                sellerCodes.ToList().ForEach(subNode => node.Add(subNode));
+
+                doc.Root.Add(node);
+            }
+
+            return doc;
+        }
+    }
+}
