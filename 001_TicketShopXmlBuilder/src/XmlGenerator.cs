@@ -19,10 +19,10 @@ namespace TicketShop.XmlBuilder
             new XDeclaration("1.0", "utf-8", null),
             new XElement("SalesReport",
                 from sd in list
-                orderby sd.DateOfSale.Date
+                orderby sd.Date.Date
                 select new XElement("SalesData",
-                    new XAttribute("Date", sd.DateOfSale.Date.ToShortDateString()),
-                    new XAttribute("NumberOfSales", sd.NumberOfSales),
+                    new XAttribute("Date", sd.Date.Date.ToShortDateString()),
+                    new XAttribute("NumberOfSales", sd.TicketsSold),
                     new XAttribute("TotalAmount", sd.Total.SalesTotal))));
 
 

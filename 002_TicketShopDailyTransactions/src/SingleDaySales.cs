@@ -8,6 +8,7 @@ namespace TicketShop.DailyTransactions
         public string Seller { get; set; }
         public string Sector { get; set; }
         public int TicketsSold { get; set; }
+        public Total Total { get; set; }
 
         public override string ToString()
         {

@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using TicketShop.SellerPoint;
+using TicketShop.DailyTransactions;
 
 namespace TicketShop.Stadium
 {
@@ -13,19 +13,19 @@ namespace TicketShop.Stadium
             // Sample figures are generated on every call, so two calls with the same sellers and
             // sectors can return different totals. Note that sectors is passed before sellers
             // here.
-            List<SingleDaySales> list = new StatsFactory().GenerateList(sectors,sellers,10,1000);
+            List<SingleDaySales> list = new DailyStatsFactory().GenerateList(sectors,sellers,10,1000);
             XDocument xDoc = new XDocument(new XElement("Statistics"));
 
             //group by day
             var groupByDate =
                 from singleStat in list
-                group singleStat by singleStat.StatDate into dateGroup
+                group singleStat by singleStat.Date into dateGroup
                 select dateGroup;
 
             foreach (var dayGroup in groupByDate)
             {
                 XElement dayNode = new XElement("SingleDay");
-                // Grouping is on the full StatDate value, so two entries on the same calendar day
+                // Grouping is on the full Date value, so two entries on the same calendar day
                 // but with different times become separate SingleDay nodes showing the same date.
                 dayNode.SetAttributeValue("date", dayGroup.Key.Date.ToShortDateString());
 

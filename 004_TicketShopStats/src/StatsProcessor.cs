@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using TicketShop.SellerPoint;
+using TicketShop.DailyTransactions;
 
 namespace TicketShop.Stats
 {
@@ -14,14 +14,14 @@ namespace TicketShop.Stats
             int numInstances,
             int maxValue)
         {
-            List<SingleDaySales> stats = new StatsFactory(sellers, sectors).GenerateList(numDays, numInstances, maxValue);
+            List<SingleDaySales> stats = new DailyStatsFactory(sellers, sectors).GenerateList(numDays, numInstances, maxValue);
 
             XDocument doc = new XDocument(new XElement("stats"));
 
-            // Groups on the full StatDate value, so entries on the same calendar day but with
+            // Groups on the full Date value, so entries on the same calendar day but with
             // different times form separate "day" nodes that share one date attribute. Groups are
             // ordered ascending by that value.
-            var dateGroups = stats.GroupBy(singleStat => singleStat.StatDate)
+            var dateGroups = stats.GroupBy(singleStat => singleStat.Date)
                 .OrderBy(dateGroup => dateGroup.Key);
 
             foreach (var dateGroup in dateGroups)

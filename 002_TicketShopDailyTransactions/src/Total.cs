@@ -1,0 +1,8 @@
+namespace TicketShop.DailyTransactions
+{
+    public class Total
+    {
+        // The amount of the sale.
+        public decimal SalesTotal { get; set; }
+    }
+}

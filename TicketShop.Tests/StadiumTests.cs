@@ -1,0 +1,23 @@
+using System.Linq;
+using System.Xml.Linq;
+using TicketShop.Stadium;
+using Xunit;
+
+namespace TicketShop.Tests
+{
+    public class StadiumTests
+    {
+        [Fact]
+        public void GetStatsShowsTheSectorsGiven()
+        {
+            string[] sectors = { "North", "South", "East" };
+
+            XDocument doc = new StadiumFactory().GetStats(new[] { "Anna", "Ben" }, sectors);
+
+            XElement[] sectorNodes = doc.Root.Elements("SingleDay").Elements("SingleSector").ToArray();
+            Assert.NotEmpty(sectorNodes);
+            Assert.All(sectorNodes, node => Assert.Contains((string)node.Attribute("sector"), sectors));
+            Assert.All(sectorNodes, node => Assert.True((int)node.Element("totalSold") > 0));
+        }
+    }
+}
