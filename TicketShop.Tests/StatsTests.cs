@@ -8,7 +8,7 @@ namespace TicketShop.Tests
     public class StatsTests
     {
         [Fact]
-        public void GetStatsShowsTheNamesGivenAndBalancesEachDay()
+        public void GetStatsShowsOneNodeADayWithTheNamesGiven()
         {
             string[] sellers = { "Anna", "Ben" };
             string[] sectors = { "North", "South" };
@@ -16,7 +16,7 @@ namespace TicketShop.Tests
             XDocument doc = StatsProcessor.GetStats(sellers, sectors, 3, 4, 5);
 
             XElement[] days = doc.Root.Elements("day").ToArray();
-            Assert.NotEmpty(days);
+            Assert.Equal(3, days.Length);
             Assert.All(days, day =>
             {
                 Assert.All(day.Elements("sector"), node => Assert.Contains((string)node.Attribute("code"), sectors));

@@ -19,14 +19,12 @@ namespace TicketShop.Stadium
             //group by day
             var groupByDate =
                 from singleStat in list
-                group singleStat by singleStat.Date into dateGroup
+                group singleStat by singleStat.Date.Date into dateGroup
                 select dateGroup;
 
             foreach (var dayGroup in groupByDate)
             {
                 XElement dayNode = new XElement("SingleDay");
-                // Grouping is on the full Date value, so two entries on the same calendar day
-                // but with different times become separate SingleDay nodes showing the same date.
                 dayNode.SetAttributeValue("date", dayGroup.Key.Date.ToShortDateString());
 
                 //group by sector

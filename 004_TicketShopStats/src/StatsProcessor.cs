@@ -18,10 +18,9 @@ namespace TicketShop.Stats
 
             XDocument doc = new XDocument(new XElement("stats"));
 
-            // Groups on the full Date value, so entries on the same calendar day but with
-            // different times form separate "day" nodes that share one date attribute. Groups are
+            // Groups on the calendar day of Date, so each day forms one "day" node. Groups are
             // ordered ascending by that value.
-            var dateGroups = stats.GroupBy(singleStat => singleStat.Date)
+            var dateGroups = stats.GroupBy(singleStat => singleStat.Date.Date)
                 .OrderBy(dateGroup => dateGroup.Key);
 
             foreach (var dateGroup in dateGroups)

@@ -14,9 +14,9 @@ namespace TicketShop.Xml
                 new XElement("stats")
             );
 
-            // Grouping is by the full Date value, so records with the same day but different times
-            // of day form separate groups; OrderBy then puts them oldest first.
-            var dateGroups = list.GroupBy(singleStat => singleStat.Date)
+            // Grouping is by the calendar day of Date, so each day forms one group; OrderBy then
+            // puts them oldest first.
+            var dateGroups = list.GroupBy(singleStat => singleStat.Date.Date)
                 .OrderBy(dateGroup => dateGroup.Key);
 
             foreach (var singleStats in dateGroups)
