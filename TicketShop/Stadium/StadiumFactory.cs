@@ -28,7 +28,7 @@ namespace TicketShop.Stadium
                 dayNode.SetAttributeValue("date", dayGroup.Key.Date.ToShortDateString());
 
                 //group by sector
-                IEnumerable<XElement> impXml = from item in dayGroup
+                IEnumerable<XElement> sectorNodes = from item in dayGroup
                     group item by item.Sector
                     into sectorGrp
                     select new XElement("SingleSector",
@@ -36,7 +36,7 @@ namespace TicketShop.Stadium
                         new XElement("totalSold", sectorGrp.Sum(x => x.TicketsSold)));
                 // ToList forces the sector query to run once, before the day node is attached to
                 // the root.
-                impXml.ToList().ForEach(sectorNode => dayNode.Add(sectorNode));
+                sectorNodes.ToList().ForEach(sectorNode => dayNode.Add(sectorNode));
                 xDoc.Root.Add(dayNode);
             }
 

@@ -19,18 +19,18 @@ namespace TicketShop.Xml
             var dateGroups = list.GroupBy(singleStat => singleStat.Date.Date)
                 .OrderBy(dateGroup => dateGroup.Key);
 
-            foreach (var singleStats in dateGroups)
+            foreach (var dateGroup in dateGroups)
             {
                 var node = new XElement("day");
                 // ToShortDateString follows the current culture, so the attribute text varies by
                 // machine.
-                node.SetAttributeValue("date", singleStats.Key.Date.ToShortDateString());
-                var nodeSector = singleStats.GroupBy(item => item.Sector).Select(sectorGrp => new XElement(
+                node.SetAttributeValue("date", dateGroup.Key.Date.ToShortDateString());
+                var nodeSector = dateGroup.GroupBy(item => item.Sector).Select(sectorGrp => new XElement(
                     "sector",
                         new XAttribute("code", sectorGrp.Key),
                         new XElement("sold", sectorGrp.Sum(x => x.TicketsSold))
                     ));
-                var nodeSeller = singleStats.GroupBy(item => item.Seller).Select(sellerGrp => new XElement(
+                var nodeSeller = dateGroup.GroupBy(item => item.Seller).Select(sellerGrp => new XElement(
                     "seller",
                     new XAttribute("name", sellerGrp.Key),
                     new XElement("sold", sellerGrp.Sum(x => x.TicketsSold))
